@@ -1,0 +1,42 @@
+using UnityEngine;
+
+/// <summary>
+/// 通用 - 子弹
+/// </summary>
+public class jingu : MonoBehaviour {
+
+    public GameObject _target;
+    public float _attack;
+    public float _accuracy;
+    public float _speed;
+    public bool _lookat = true;
+
+    void Start () {
+		
+	}
+	
+	void Update () {
+        //子弹锁定
+        if ( _target == null ) {
+            Destroy( this.gameObject );
+            return;
+        }
+        //子弹对准
+        Vector3 pos = new Vector3( _target.transform.position.x, _target.transform.position.y + 0.6f, _target.transform.position.z );
+        GameObject target = new GameObject();
+        target.transform.position = pos;
+        //朝向敌人
+        if ( _lookat ) {
+            this.transform.LookAt( target.transform );
+        }
+        //接触敌人
+        if ( Vector3.Distance( this.transform.position, target.transform.position ) <= 0.1 ) {
+            _target.GetComponent<fighter>().hurt( this.gameObject, _attack, _accuracy, false, false, false );
+            _target.GetComponent<fighter>()._un_avoid_n = 3;
+            Destroy( this.gameObject );
+        } else {//向敌人飞行
+            this.transform.position = Vector3.MoveTowards( this.transform.position, target.transform.position, _speed * Time.deltaTime );
+        }
+        Destroy( target );
+	}
+}
