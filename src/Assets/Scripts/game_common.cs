@@ -1329,7 +1329,7 @@ public static class game_common
 	}
 	public static void game_win()
 	{
-		if(_levels_n <= 90)
+		if(_level_n < 90)
 		{
 			string l_temp_str = PlayerPrefs.GetString("levels") ;
 			char[] l_characters = l_temp_str.ToCharArray() ;
