@@ -34,7 +34,7 @@ namespace UnityEngine
                     b.call("Start");
                 }
             foreach (Component c in list)
-                if (c is MonoBehaviour b && alive(b))
+                if (c is MonoBehaviour b && b._started && alive(b))
                     b.call("Update");
             foreach (Component c in list)
                 if (c is AI.NavMeshAgent a && alive(a))
