@@ -51,11 +51,17 @@ namespace UnityEngine
 
         static bool alive(Component f_c) => f_c != null && f_c.gameObject.activeInHierarchy;
 
-        static void kill(GameObject f_g)
+        // the object and its components now count as null
+        static void mark(GameObject f_g)
         {
             f_g._destroyed = true;
             foreach (Component c in f_g._components)
                 c._destroyed = true;
+        }
+
+        static void kill(GameObject f_g)
+        {
+            mark(f_g);
             _objects.Remove(f_g);
             foreach (Transform t in f_g.transform._children.ToArray())
                 kill(t.gameObject);
@@ -66,11 +72,7 @@ namespace UnityEngine
         static void load()
         {
             foreach (GameObject g in _objects)
-            {
-                g._destroyed = true;
-                foreach (Component c in g._components)
-                    c._destroyed = true;
-            }
+                mark(g);
             _objects.Clear();
             AsyncOperation a = _loading;
             _loading = null;
