@@ -191,8 +191,10 @@ public class job_tests
         Assert.False(game_common._challenge);
 
         PlayerPrefs.SetString("fighters_grades", new string('5', 16));
+        PlayerPrefs.SetString("levels_fighters", "020305" + new string('0', 534));
         host.click("bn_challenge");
         Assert.True(game_common._challenge);
+        Assert.StartsWith("020305", PlayerPrefs.GetString("levels_fighters"));
         Assert.False(play.active("fighter"));
         Assert.Equal(6, game_common._fighters.Distinct().Count(n => n >= 1 && n <= 16));
         Assert.Contains(game_common._scene, Enumerable.Range(1, 10).Select(n => "scene" + n));
@@ -201,6 +203,13 @@ public class job_tests
         Assert.Equal(game_common._fighters.Take(3).Select(n => "fighter" + n + "(Clone)").OrderBy(n => n), play.side("fighter1").Select(f => f.name).OrderBy(n => n));
         Assert.Equal(game_common._fighters.Skip(3).Select(n => "fighter" + n + "(Clone)").OrderBy(n => n), play.side("fighter2").Select(f => f.name).OrderBy(n => n));
         Assert.All(play.side("fighter1"), f => Assert.Equal(500, f._hp_n));
+
+        // once it is over, a level shows its own line-up again
+        play.fight_on();
+        host.wait(1);
+        host.click("level1");
+        host.wait(1);
+        Assert.Equal(new[] { "fighter2", "fighter3", "fighter5" }, new[] { play.sprite("player1"), play.sprite("player2"), play.sprite("player3") });
     }
 
     [Fact]

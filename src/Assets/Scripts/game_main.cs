@@ -50,6 +50,7 @@ public class game_main : MonoBehaviour {
     private void game_over()
     {
         game_common._gaming = false;
+        game_common._challenge = false;//挑战结束
         game_common._return_flag = 2;//回到关卡页
         Application.LoadLevelAsync("menu");
     }

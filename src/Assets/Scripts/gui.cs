@@ -559,7 +559,8 @@ public class gui : MonoBehaviour {
     {
         GameObject.Find("sound").GetComponent<sound>()._sound[4].Play(); //开始
 
-        set_levels_fighters();
+        if (!game_common._challenge)//挑战的战士不存入关卡
+            set_levels_fighters();
 
         _read_fighter.active = true;
         _ui.active = false;
