@@ -237,6 +237,15 @@ public class job_tests
         }
         Assert.Equal("menu", Application.loadedLevelName);
         Assert.True(moved && hit && body && weapon);
+
+        // a fighter hit twice in the frame it dies dies once
+        fighter killer = play.arena(1, 1);
+        fighter dying = play.side("fighter1")[0];
+        dying._hp = 5;
+        dying.hurt(killer.gameObject, 10, 100, false, false);
+        dying.hurt(killer.gameObject, 10, 100, false, false);
+        Assert.Equal(10, GameObject.Find("Main Camera").GetComponent<game_main>()._exp_n);
+        Assert.Single(engine.objects, gb => gb.name == "body(Clone)");
     }
 
     [Fact]

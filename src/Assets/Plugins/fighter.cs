@@ -88,6 +88,9 @@ public class fighter : MonoBehaviour {
 
 	}
 	public float hurt(GameObject f_gb,float f_attack,float f_ac,bool f_reduce,bool f_avoid,bool f_melee=true){
+		if (_hp <= 0.0f) {//このフレームで既に死亡
+			return 0.0f;
+		}
 		string t_attack ="";
 		float t_d = 0.0f;
 		if (f_avoid && _un_avoid_n<=0.0f ) {
