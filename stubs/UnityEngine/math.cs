@@ -114,5 +114,6 @@ namespace UnityEngine
     {
         static readonly System.Random _random = new System.Random();
         public static int Range(int f_min, int f_max) => _random.Next(f_min, f_max);//max excluded
+        public static float Range(float f_min, float f_max) => f_min + (float)_random.NextDouble() * (f_max - f_min);
     }
 }

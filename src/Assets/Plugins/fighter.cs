@@ -157,7 +157,7 @@ public class fighter : MonoBehaviour {
 		GameObject t_gb = (GameObject)Instantiate (_body, transform.position, transform.rotation);
 		t_gb.GetComponent<body> ()._rig.AddForce ((transform.position - f_v).normalized * 5000.0f);
 
-		Vector3 t_w = new Vector3 (transform.position.x + Random.Range(0,1), transform.position.y + Random.Range(1,3),transform.position.z + Random.Range(0,1));
+		Vector3 t_w = new Vector3 (transform.position.x + Random.Range(0.0f,1.0f), transform.position.y + Random.Range(1,3),transform.position.z + Random.Range(0.0f,1.0f));
 		Vector3 t_d=(t_w-f_v).normalized;
 		if (_weapens != null) {
 			for (int i = 0; i < _weapen_n; i++) {
