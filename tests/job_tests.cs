@@ -120,6 +120,15 @@ public class job_tests
         Assert.Equal(1, play.sound(1));
         Assert.Equal(2, game_common.get_grade(0));
 
+        // a second press before page 3 is refreshed spends nothing
+        PlayerPrefs.SetInt("exp", 110);
+        host.click("show2");
+        host.click("bn_grade");
+        host.click("bn_grade");
+        host.wait(0.2f);
+        Assert.Equal(2, game_common.get_grade(1));
+        Assert.Equal(60, PlayerPrefs.GetInt("exp"));
+
         PlayerPrefs.SetString("fighters_grades", "4111111111111111");
         PlayerPrefs.SetInt("exp", 1000);
         host.click("show1");

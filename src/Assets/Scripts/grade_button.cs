@@ -34,6 +34,7 @@ public class grade_button : MonoBehaviour {
             }
 
             GameObject.Find("Main Camera").GetComponent<gui>().set_grade(grade_n, game_common.get_grade(grade_n) + 1);
+            _rate.fillAmount = 1;//经验已用，刷新前不能再升级
             Animator an = GameObject.Find("Main Camera").GetComponent<gui>()._show_fighters[grade_n].GetComponent<Animator>();
             an.SetBool("grade", true);
 
