@@ -35,7 +35,7 @@ public class body : MonoBehaviour {
 		} else {
 			Rigidbody[] t_rigs = GetComponentsInChildren<Rigidbody> ();
 			foreach (Rigidbody t_r in t_rigs) {
-				t_r.GetComponent<Rigidbody> ().isKinematic = true;
+				t_r.isKinematic = true;
 			}
 			Vector3 t_d = new Vector3 (transform.position.x, transform.position.y - 0.5f * Time.deltaTime, transform.position.z);
 			transform.position = t_d;

@@ -140,7 +140,7 @@ public class fighter : MonoBehaviour {
 		GameObject t_main_another = GameObject.Find ("Main Camera");
 		Vector3 t_v=t_main_another.GetComponent<Camera>().WorldToScreenPoint (transform.position);
 
-		GameObject t_t=(GameObject)Instantiate (_hurt_text,new Vector3 (0.0f, 0.0f, 0.0f), Quaternion.identity);
+		GameObject t_t=Instantiate (_hurt_text,new Vector3 (0.0f, 0.0f, 0.0f), Quaternion.identity);
 		t_t.GetComponent<hurt_text> ()._x = t_v.x - Screen.width / 2.0f;
 		t_t.GetComponent<hurt_text> ()._y = t_v.y - Screen.height / 2.0f;
 		if (tag == "fighter2") {
@@ -154,14 +154,14 @@ public class fighter : MonoBehaviour {
 	}
 
 	public void dead(Vector3 f_v){
-		GameObject t_gb = (GameObject)Instantiate (_body, transform.position, transform.rotation);
+		GameObject t_gb = Instantiate (_body, transform.position, transform.rotation);
 		t_gb.GetComponent<body> ()._rig.AddForce ((transform.position - f_v).normalized * 5000.0f);
 
 		Vector3 t_w = new Vector3 (transform.position.x + Random.Range(0.0f,1.0f), transform.position.y + Random.Range(1,3),transform.position.z + Random.Range(0.0f,1.0f));
 		Vector3 t_d=(t_w-f_v).normalized;
 		if (_weapens != null) {
 			for (int i = 0; i < _weapen_n; i++) {
-				GameObject t_r = (GameObject)Instantiate (_weapens, transform.position, transform.rotation);
+				GameObject t_r = Instantiate (_weapens, transform.position, transform.rotation);
 				t_r.GetComponent<body> ()._rig.AddForce (t_d * 1000.0f);
 			}
 		}

@@ -149,7 +149,7 @@ public class shoot : MonoBehaviour {
 		if (Vector3.Distance (transform.position, _enemy.transform.position) > _attack_distance) {
 			return;
 		}
-		GameObject t_gb = (GameObject)Instantiate (_weapen, _weapen_tra.position, _weapen_tra.rotation);
+		GameObject t_gb = Instantiate (_weapen, _weapen_tra.position, _weapen_tra.rotation);
 		t_gb.GetComponent<bullet> ()._target = _enemy;
 		t_gb.GetComponent<bullet> ()._attack = _fighter._attack;
 		t_gb.GetComponent<bullet> ()._accuracy = _fighter._accuracy;

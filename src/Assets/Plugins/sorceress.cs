@@ -107,7 +107,7 @@ public class sorceress : MonoBehaviour {
 		yield return new WaitForSeconds (f_t);
 		_ac.SetBool ("attack_f", false);
 		game_common.sound_play (_au);
-		GameObject t_gb = (GameObject)Instantiate (_weapen, _weapen_tra.position, _weapen_tra.rotation);
+		GameObject t_gb = Instantiate (_weapen, _weapen_tra.position, _weapen_tra.rotation);
 		t_gb.GetComponent<jingu> ()._target = _enemy;
 		t_gb.GetComponent<jingu> ()._attack = _fighter._attack;
 		t_gb.GetComponent<jingu> ()._accuracy = _fighter._accuracy;

@@ -421,7 +421,7 @@ public class gui : MonoBehaviour {
             _page3_gui7.active = true;
             if (gb2._next_exp > PlayerPrefs.GetInt("exp"))
             {
-                _page3_gui5.GetComponent<Image>().fillAmount = 1-((float)PlayerPrefs.GetInt("exp") / (float)gb2._next_exp);
+                _page3_gui5.GetComponent<Image>().fillAmount = 1-((float)PlayerPrefs.GetInt("exp") / gb2._next_exp);
             }
             else
             {
@@ -454,13 +454,13 @@ public class gui : MonoBehaviour {
         }
         if (_replace)
         {
-            _page4_begin.gameObject.active = true;
-            _page4_unbegin.gameObject.active = false;
+            _page4_begin.active = true;
+            _page4_unbegin.active = false;
         }
         else
         {
-            _page4_begin.gameObject.active = false;
-            _page4_unbegin.gameObject.active = true;
+            _page4_begin.active = false;
+            _page4_unbegin.active = true;
         }
 
         for (int i = 0; i < 3; i++)//显示我方战士头像
