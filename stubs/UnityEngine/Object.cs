@@ -207,7 +207,8 @@ namespace UnityEngine
         }
 
         public Vector3 forward => rotation * Vector3.forward;
-        public void LookAt(Transform f_target) => rotation = Quaternion.LookRotation(f_target.position - position);
+        public void LookAt(Transform f_target) => LookAt(f_target.position);
+        public void LookAt(Vector3 f_position) => rotation = Quaternion.LookRotation(f_position - position);
         public void Rotate(float f_x, float f_y, float f_z) => localRotation = localRotation * Quaternion.Euler(f_x, f_y, f_z);
 
         // keeps the local position

@@ -23,20 +23,17 @@ public class jingu : MonoBehaviour {
         }
         //子弹对准
         Vector3 pos = new Vector3( _target.transform.position.x, _target.transform.position.y + 0.6f, _target.transform.position.z );
-        GameObject target = new GameObject();
-        target.transform.position = pos;
         //朝向敌人
         if ( _lookat ) {
-            this.transform.LookAt( target.transform );
+            this.transform.LookAt( pos );
         }
         //接触敌人
-        if ( Vector3.Distance( this.transform.position, target.transform.position ) <= 0.1 ) {
+        if ( Vector3.Distance( this.transform.position, pos ) <= 0.1 ) {
             _target.GetComponent<fighter>().hurt( this.gameObject, _attack, _accuracy, false, false, false );
             _target.GetComponent<fighter>()._un_avoid_n = 3;
             Destroy( this.gameObject );
         } else {//向敌人飞行
-            this.transform.position = Vector3.MoveTowards( this.transform.position, target.transform.position, _speed * Time.deltaTime );
+            this.transform.position = Vector3.MoveTowards( this.transform.position, pos, _speed * Time.deltaTime );
         }
-        Destroy( target );
 	}
 }
