@@ -137,8 +137,8 @@ public class fighter : MonoBehaviour {
 			t_d = f_attack;
 		}
 
-		GameObject t_main_another = GameObject.Find ("Main Camera");
-		Vector3 t_v=t_main_another.GetComponent<Camera>().WorldToScreenPoint (transform.position);
+		GameObject t_main = GameObject.Find ("Main Camera");
+		Vector3 t_v=t_main.GetComponent<Camera>().WorldToScreenPoint (transform.position);
 
 		GameObject t_t=Instantiate (_hurt_text,new Vector3 (0.0f, 0.0f, 0.0f), Quaternion.identity);
 		t_t.GetComponent<hurt_text> ()._x = t_v.x - Screen.width / 2.0f;

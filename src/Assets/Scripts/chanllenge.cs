@@ -49,24 +49,24 @@ public class chanllenge : MonoBehaviour {
         //打开挑战模式开关
         game_common._challenge = true;
         //6个战士
-        ArrayList L1 = new ArrayList();
+        ArrayList fighters = new ArrayList();
         int n = UnityEngine.Random.Range( 1, 17 );
-        L1.Add( n );
-        while ( L1.Count < 6 ) {
+        fighters.Add( n );
+        while ( fighters.Count < 6 ) {
             n = UnityEngine.Random.Range( 1, 17 );
             bool add = true;
-            for ( int i = 0; i < L1.Count; i++ ) {
-                if ( (int)L1[i] == n ) {
+            for ( int i = 0; i < fighters.Count; i++ ) {
+                if ( (int)fighters[i] == n ) {
                     add = false;
                 }
             }
             if ( add ) {
-                L1.Add( n );
+                fighters.Add( n );
             }
         }
         //添加战士
         for ( int j = 0; j < 6; j++ ) {
-            game_common._fighters[j] = (int)L1[j];
+            game_common._fighters[j] = (int)fighters[j];
         }
         //电脑数值
         game_common._ai_chances[0] = 10;

@@ -193,25 +193,25 @@ public class female : MonoBehaviour {
         }
         //取出敌人周围的战士
         GameObject[] gos = GameObject.FindGameObjectsWithTag( tag );
-        ArrayList L = new ArrayList();
+        ArrayList targets = new ArrayList();
         if ( gos.Length != 0 ) {
             for ( int i = 0; i < gos.Length; i++ ) {
                 if ( gos[i] != null && Vector3.Distance( _enemy.transform.position, gos[i].transform.position ) < 1.5f && Obstacle_test( this.transform.position, gos[i].transform.position ) ) {
-                    L.Add( gos[i] );
+                    targets.Add( gos[i] );
                 }
             }
         }
         //计算发射数量
         int n;
-        if ( L.Count > _fighter._reserve ) {
+        if ( targets.Count > _fighter._reserve ) {
             n = (int)_fighter._reserve;
         } else {
-            n = L.Count;
+            n = targets.Count;
         }
         //发射
         for ( int j = 0; j < n; ++j ) {
             GameObject bullet = Instantiate( _weapen, _weapen_tra.position, _weapen_tra.rotation );
-            bullet.GetComponent<bullet>()._target = (GameObject)L[j];
+            bullet.GetComponent<bullet>()._target = (GameObject)targets[j];
             bullet.GetComponent<bullet>()._attack = _fighter._attack;
             bullet.GetComponent<bullet>()._accuracy = _fighter._accuracy;
         }

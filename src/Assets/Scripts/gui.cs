@@ -351,64 +351,64 @@ public class gui : MonoBehaviour {
             _gades[i].GetComponent<Image>().sprite = _grades_pngs[game_common.get_grade(i)];
         }
         GameObject gb1 = _fighters_list.GetComponent<fighters_list>()._flighters[_show_fighter_n];//显示战士信息,获得属性战士
-        grade gb2;
+        grade _grade;
         switch (game_common.get_grade(_show_fighter_n))
         {
             case 1:
-                gb2 = gb1.GetComponent<grade1>();
+                _grade = gb1.GetComponent<grade1>();
                 break;
             case 2:
-                gb2 = gb1.GetComponent<grade2>();
+                _grade = gb1.GetComponent<grade2>();
                 break;
             case 3:
-                gb2 = gb1.GetComponent<grade3>();
+                _grade = gb1.GetComponent<grade3>();
                 break;
             case 4:
-                gb2 = gb1.GetComponent<grade4>();
+                _grade = gb1.GetComponent<grade4>();
                 break;
             case 5:
-                gb2 = gb1.GetComponent<grade5>();
+                _grade = gb1.GetComponent<grade5>();
                 break;
             default:
-                gb2 = gb1.GetComponent<grade1>();
+                _grade = gb1.GetComponent<grade1>();
                 break;           
         }
         if (game_common._language == 1)
         {
             _name.text = gb1.GetComponent<fighter>()._name_en;
-            _hp.text = "hp：" + gb2._hp.ToString();
-            _speed.text = "attack：" + gb2._attack.ToString();
-            _attack.text = "attack speed：" + gb2._attack_speed.ToString();
-            _attack_spped.text = "accuracy：" + gb2._accuracy.ToString();
-            _avoid.text = "dodge chance：" + gb2._avoid_min.ToString() + "%—" + gb2._avoid_max.ToString() + "%";
-            _exp.text = "empiric value：" + gb2._exp.ToString();
+            _hp.text = "hp：" + _grade._hp.ToString();
+            _speed.text = "attack：" + _grade._attack.ToString();
+            _attack.text = "attack speed：" + _grade._attack_speed.ToString();
+            _attack_spped.text = "accuracy：" + _grade._accuracy.ToString();
+            _avoid.text = "dodge chance：" + _grade._avoid_min.ToString() + "%—" + _grade._avoid_max.ToString() + "%";
+            _exp.text = "empiric value：" + _grade._exp.ToString();
             _build_time.text = "build time：" + gb1.GetComponent<fighter>()._build_time.ToString();
             _skill.text = "skill：" + gb1.GetComponent<fighter>()._skill_en;
             _page3_gui4.GetComponent<Text>().text = "exp：" + PlayerPrefs.GetInt("exp").ToString();
             _page3_exp.GetComponent<Text>().text = "(According to accuracy of enemy)";
 
-            _skill_exp.text = gb2._skill_exp_en;
+            _skill_exp.text = _grade._skill_exp_en;
         }
         if (game_common._language == 2)
         {
             _name.text = gb1.GetComponent<fighter>()._name;
-            _hp.text = "生命值：" + gb2._hp.ToString();
-            _speed.text = "攻击力：" + gb2._attack.ToString();
-            _attack.text = "攻击速度：" + gb2._attack_speed.ToString();
-            _attack_spped.text = "攻击准度：" + gb2._accuracy.ToString();
-            _avoid.text = "闪避率：" + gb2._avoid_min.ToString() + "%—" + gb2._avoid_max.ToString() + "%";
-            _exp.text = "携带经验值：" + gb2._exp.ToString();
+            _hp.text = "生命值：" + _grade._hp.ToString();
+            _speed.text = "攻击力：" + _grade._attack.ToString();
+            _attack.text = "攻击速度：" + _grade._attack_speed.ToString();
+            _attack_spped.text = "攻击准度：" + _grade._accuracy.ToString();
+            _avoid.text = "闪避率：" + _grade._avoid_min.ToString() + "%—" + _grade._avoid_max.ToString() + "%";
+            _exp.text = "携带经验值：" + _grade._exp.ToString();
             _build_time.text = "建造时间：" + gb1.GetComponent<fighter>()._build_time.ToString();
             _skill.text = "技能：" + gb1.GetComponent<fighter>()._skill;
             _page3_gui4.GetComponent<Text>().text = "经验值：" + PlayerPrefs.GetInt("exp").ToString();
             _page3_exp.GetComponent<Text>().text = "（与对方攻击准度成反比）";
 
-            _skill_exp.text = gb2._skill_exp;
+            _skill_exp.text = _grade._skill_exp;
         }
         
         //显示下级经验
-        game_common._use_exp = gb2._next_exp;//用于升级使用的经验值
-        if (gb2._next_exp == 0)
+        game_common._use_exp = _grade._next_exp;//用于升级使用的经验值
+        if (_grade._next_exp == 0)
         {
             _page3_gui5.active = false;
             _page3_gui6.active = true;
@@ -419,9 +419,9 @@ public class gui : MonoBehaviour {
             _page3_gui5.active = true;
             _page3_gui6.active = false;
             _page3_gui7.active = true;
-            if (gb2._next_exp > PlayerPrefs.GetInt("exp"))
+            if (_grade._next_exp > PlayerPrefs.GetInt("exp"))
             {
-                _page3_gui5.GetComponent<Image>().fillAmount = 1-((float)PlayerPrefs.GetInt("exp") / gb2._next_exp);
+                _page3_gui5.GetComponent<Image>().fillAmount = 1-((float)PlayerPrefs.GetInt("exp") / _grade._next_exp);
             }
             else
             {
@@ -446,13 +446,13 @@ public class gui : MonoBehaviour {
         {
             game_common.get_levels_fighters(_player_fighters);//获取出战战士
         }
-        bool _replace = true;
+        bool _can_begin = true;
         foreach (int _n in _player_fighters)
         {
             if (_n == 0)
-                _replace = false;
+                _can_begin = false;
         }
-        if (_replace)
+        if (_can_begin)
         {
             _page4_begin.active = true;
             _page4_unbegin.active = false;

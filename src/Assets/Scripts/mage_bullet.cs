@@ -47,22 +47,22 @@ public class mage_bullet : MonoBehaviour {
             } else {
                 //附近目标
                 GameObject[] gos = GameObject.FindGameObjectsWithTag( _tag );
-                ArrayList L = new ArrayList();
+                ArrayList targets = new ArrayList();
                 if ( gos.Length != 0 ) {
                     for ( int i = 0; i < gos.Length; i++ ) {
                         if ( Vector3.Distance( this.transform.position, gos[i].transform.position ) < 3f && gos[i] != _target ) {
-                            L.Add( gos[i] );
+                            targets.Add( gos[i] );
                         }
                     }
                 }
                 //判断
-                if ( L.Count == 0 ) {
+                if ( targets.Count == 0 ) {
                     Destroy( this.gameObject );
                 } else {
                     //随机
-                    int n = UnityEngine.Random.Range( 0, L.Count );
+                    int n = UnityEngine.Random.Range( 0, targets.Count );
                     //获得目标
-                    _target = (GameObject)L[n];
+                    _target = (GameObject)targets[n];
                     //获得攻击力
                     _attack = _target.GetComponent<fighter>()._attack * 0.3f;
                 }
