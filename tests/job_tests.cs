@@ -184,7 +184,11 @@ public class job_tests
         Assert.False(play.active("ui"));
         Assert.False(play.active("fighter"));
 
-        host.wait(3 * host._frame);
+        // the loading screen stays at least 3 s, its bar held back to the time gone
+        host.wait(1);
+        Assert.Equal("menu", Application.loadedLevelName);
+        Assert.InRange(host.find("read").GetComponent<UnityEngine.UI.Image>().fillAmount, 0.3f, 0.35f);
+        host.wait(2 + 2 * host._frame);
         Assert.Equal("scene5", Application.loadedLevelName);
         Assert.Equal(new[] { "fighter16(Clone)", "fighter2(Clone)", "fighter3(Clone)" }, play.side("fighter2").Select(f => f.name).OrderBy(n => n));
     }
@@ -207,7 +211,7 @@ public class job_tests
         Assert.False(play.active("fighter"));
         Assert.Equal(6, game_common._fighters.Distinct().Count(n => n >= 1 && n <= 16));
         Assert.Contains(game_common._scene, Enumerable.Range(1, 10).Select(n => "scene" + n));
-        host.wait(3 * host._frame);
+        host.wait(3 + 2 * host._frame);
         Assert.Equal(game_common._scene, Application.loadedLevelName);
         Assert.Equal(game_common._fighters.Take(3).Select(n => "fighter" + n + "(Clone)").OrderBy(n => n), play.side("fighter1").Select(f => f.name).OrderBy(n => n));
         Assert.Equal(game_common._fighters.Skip(3).Select(n => "fighter" + n + "(Clone)").OrderBy(n => n), play.side("fighter2").Select(f => f.name).OrderBy(n => n));

@@ -40,7 +40,7 @@ static class play
         foreach (int n in f_picks)
             host.click("pick" + n);
         host.click("bn_begin");
-        host.wait(3 * host._frame);
+        host.wait(3 + 2 * host._frame);
     }
 
     // runs the battle until the menu is back; gives the exp that the battle had earned

@@ -46,7 +46,12 @@ namespace UnityEngine
                 kill(g);
             _destroy.Clear();
             if (_loading != null && _load_frame < Time._frame)
-                load();
+            {
+                if (_loading.allowSceneActivation)
+                    load();
+                else
+                    _loading.progress = 0.9f;//loaded, waiting to be let in
+            }
         }
 
         static bool alive(Component f_c) => f_c != null && f_c.gameObject.activeInHierarchy;
@@ -87,7 +92,7 @@ namespace UnityEngine
     {
         public static string loadedLevelName;
 
-        // the load finishes at the end of a following frame
+        // the load finishes at the end of a following frame in which its activation is allowed
         public static AsyncOperation LoadLevelAsync(string f_name)
         {
             engine._loading = new AsyncOperation();
@@ -101,6 +106,7 @@ namespace UnityEngine
     {
         public bool isDone;
         public float progress;
+        public bool allowSceneActivation = true;
     }
 
     public static class Time

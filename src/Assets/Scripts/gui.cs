@@ -135,6 +135,8 @@ public class gui : MonoBehaviour {
                     _read.GetComponent<Image>().fillAmount = _async.progress;
                 }
                 _read_click -= Time.deltaTime;
+                if (_read_click <= 0)
+                    _async.allowSceneActivation = true;
             }
             else
             { 
@@ -568,5 +570,6 @@ public class gui : MonoBehaviour {
         _fighter.active = false;//显示战士面板
 
         _async = Application.LoadLevelAsync(game_common._scene);
+        _async.allowSceneActivation = false;
     }
 }
